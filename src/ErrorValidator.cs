@@ -1,0 +1,25 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors.DXErrorProvider;
+
+namespace CyneRex.GlobalControls.ErrorValidator
+{
+    public class ErrorValidator : List<CheckError>
+    {
+        public bool CheckAndShowErrors(DXErrorProvider errorProvider, Control control = null, bool dontShow = false)
+        {
+            bool hasError = false;
+            // A null control selects every rule, and all run even after a failure.
+            foreach (var checkError in this.Where(o => o.Control == control || control == null))
+            {
+                hasError |= checkError.CheckAndShowErrorsForControl(errorProvider, dontShow);
+                // With a single control, the first failing rule wins, so its message stays shown
+                // and later rules for that control are skipped.
+                if (hasError && control != null) return hasError;
+            }
+            return hasError;
+        }
+    }
+
+}
