@@ -1,4 +1,4 @@
-// Stand-in for DevExpress's DXErrorProvider, which no registry serves: WinForms' ErrorProvider does its work.
+// Stand-in for DevExpress's DXErrorProvider, which no registry serves.
 namespace DevExpress.XtraEditors.DXErrorProvider
 {
     public class DXErrorProvider : System.Windows.Forms.ErrorProvider

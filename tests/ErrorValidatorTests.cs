@@ -9,28 +9,28 @@ public class ErrorValidatorTests
     readonly DXErrorProvider provider = new DXErrorProvider();
 
     static CheckError Rule(TextBox box, string text) =>
-        new CheckError { Control = box, HasError = () => box.Text == "", ErrorText = text };
+        new CheckError { Control = box, HasError = () => box.Text.Length < text.Length, ErrorText = text };
 
     [Fact]
     public void ChecksWholeForm()
     {
-        var validator = new ErrorValidator { Rule(a, "A"), Rule(b, "B") };
-        b.Text = "x";
+        var validator = new ErrorValidator { Rule(a, "AB"), Rule(a, "A"), Rule(b, "B") };
+        a.Text = b.Text = "x";
         provider.SetError(b, "old");
         Assert.True(validator.CheckAndShowErrors(provider));
-        Assert.Equal("A", provider.GetError(a));
+        Assert.Equal("AB", provider.GetError(a));
         Assert.Equal("", provider.GetError(b));
-        a.Text = "x";
+        a.Text = "xy";
         Assert.False(validator.CheckAndShowErrors(provider));
     }
 
     [Fact]
     public void ChecksOneControl()
     {
-        var validator = new ErrorValidator { Rule(a, "first"), Rule(a, "second"), Rule(b, "B") };
+        var validator = new ErrorValidator { Rule(a, "A"), Rule(a, "AB"), Rule(b, "B") };
         provider.SetError(b, "old");
         Assert.True(validator.CheckAndShowErrors(provider, a));
-        Assert.Equal("first", provider.GetError(a));
+        Assert.Equal("A", provider.GetError(a));
         Assert.Equal("old", provider.GetError(b));
     }
 
