@@ -15,9 +15,9 @@ namespace CyneRex.GlobalControls.ErrorValidator
         {
             // A null message clears the control's error; an empty ErrorText therefore never counts
             // as an error.
-            var hasError = HasError() ? ErrorText : null;
-            if (!dontShow) errorProvider.SetError(Control, hasError);
-            return !string.IsNullOrEmpty(hasError);
+            var errorText = HasError() ? ErrorText : null;
+            if (!dontShow) errorProvider.SetError(Control, errorText);
+            return !string.IsNullOrEmpty(errorText);
         }
     }
 }
